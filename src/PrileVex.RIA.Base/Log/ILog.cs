@@ -1,0 +1,11 @@
+using System;
+
+namespace PrileVex.RIA.Base.Log
+{
+    public interface ILog
+    {
+        void Error(object message);
+
+        void Error(object message, Exception exception);
+    }
+}
