@@ -246,12 +246,13 @@ namespace PrileVex.Portal.Controls.WindowDialoge
         }
 
         /// <summary>
-        /// The message becomes the caption and the stack trace the body.
+        /// The message becomes the caption and the stack trace the body, or the message too when
+        /// there is no trace.
         /// </summary>
         public static void Error(Exception ex)
         {
             log.Error(ex.Message, ex);
-            Error(ex.Message, ex.StackTrace);
+            Error(ex.Message, string.IsNullOrEmpty(ex.StackTrace) ? ex.Message : ex.StackTrace);
         }
 
         public static void Error(string caption, Exception ex, EventHandler<WindowClosedEventArgs> closed)
