@@ -13,9 +13,15 @@ namespace PrileVex.Portal.Controls.WindowDialoge
             this.LayoutRoot.Height = Application.Current.Host.Content.ActualHeight;
             this.LayoutRoot.Width = Application.Current.Host.Content.ActualWidth;
 
-            // Resizing the browser window re-fits the overlay; this handler stays attached for the
-            // lifetime of the plug-in content.
-            Application.Current.Host.Content.Resized += new System.EventHandler(this.Content_Resized);
+            // Resizing the browser window re-fits the overlay while it is in the visual tree. The
+            // handler is attached on load, with a re-fit, and detached on unload so that a
+            // discarded overlay is not kept alive by the plug-in content.
+            this.Loaded += (s, e) =>
+            {
+                Application.Current.Host.Content.Resized += new System.EventHandler(this.Content_Resized);
+                this.Content_Resized(s, e);
+            };
+            this.Unloaded += (s, e) => Application.Current.Host.Content.Resized -= new System.EventHandler(this.Content_Resized);
         }
 
         private void Content_Resized(object sender, System.EventArgs e)
