@@ -54,9 +54,9 @@ namespace PrileVex.Portal.Controls.WindowDialoge
         /// </summary>
         private static void InitColors()
         {
-            GradientStop from = new GradientStop { Color = Color.FromArgb(Convert.ToByte(178), Convert.ToByte(21), Convert.ToByte(60), Convert.ToByte(110)) };
-            GradientStop center = new GradientStop { Color = Color.FromArgb(Convert.ToByte(51), Convert.ToByte(21), Convert.ToByte(60), Convert.ToByte(110)), Offset = 0.5 };
-            GradientStop to = new GradientStop { Color = Color.FromArgb(Convert.ToByte(178), Convert.ToByte(21), Convert.ToByte(60), Convert.ToByte(110)), Offset = 1 };
+            GradientStop from = new GradientStop { Color = Color.FromArgb(178, 21, 60, 110) };
+            GradientStop center = new GradientStop { Color = Color.FromArgb(51, 21, 60, 110), Offset = 0.5 };
+            GradientStop to = new GradientStop { Color = Color.FromArgb(178, 21, 60, 110), Offset = 1 };
             GradientStopCollection gsc = new GradientStopCollection();
             gsc.Add(from);
             gsc.Add(center);
