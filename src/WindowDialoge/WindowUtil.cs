@@ -406,7 +406,7 @@ namespace PrileVex.Portal.Controls.WindowDialoge
         /// </summary>
         private static DialogParameters DialogParam(object content,EventHandler<WindowClosedEventArgs> closed)
         {
-            DialogParameters dialogParam = new DialogParameters
+            return new DialogParameters
             {
                 CancelButtonContent = "取消",
                 OkButtonContent = "确定",
@@ -414,8 +414,6 @@ namespace PrileVex.Portal.Controls.WindowDialoge
                 Closed = closed,
                 Header = "信息"
             };
-            
-            return dialogParam;
         }
         #endregion
     }
