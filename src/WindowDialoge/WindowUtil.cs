@@ -246,13 +246,11 @@ namespace PrileVex.Portal.Controls.WindowDialoge
         }
 
         /// <summary>
-        /// The message becomes the caption and the stack trace the body, or the message too when
-        /// there is no trace.
+        /// The message becomes the caption; logging and the body are as in Error(caption, ex).
         /// </summary>
         public static void Error(Exception ex)
         {
-            log.Error(ex.Message, ex);
-            Error(ex.Message, string.IsNullOrEmpty(ex.StackTrace) ? ex.Message : ex.StackTrace);
+            Error(ex.Message, ex);
         }
 
         public static void Error(string caption, Exception ex, EventHandler<WindowClosedEventArgs> closed)
